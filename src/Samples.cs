@@ -30,7 +30,7 @@ public class Samples
 					// changes, never the file name.
 					img.Source = System.IO.Path.Combine (hiResDir, System.IO.Path.GetFileName (resolved));
 
-					Application.Log ("Info: New Source= " + img.Source.ToString ());
+					Application.Log ("Info: New Source= " + img.Source);
 				}
 			}
 			// Advance in tree order; the loop ends when this returns null.
